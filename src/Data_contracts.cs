@@ -203,3 +203,44 @@ public class wlcGauge {
     [XmlIgnore]
     public bool velocitySpecified { get; set; }
 }
+
+[Serializable]
+[GeneratedCode("svcutil", "4.0.30319.33440")]
+[XmlType(AnonymousType = true, Namespace = "http://ienc.openecdis.org/")]
+public enum wlcHeaderVerdat {
+
+    LNWL,
+}
+
+[Serializable]
+[GeneratedCode("svcutil", "4.0.30319.33440")]
+[XmlType(AnonymousType = true, Namespace = "http://ienc.openecdis.org/")]
+public enum wlcHeaderReflev {
+
+    RNW,
+}
+
+[Serializable]
+[GeneratedCode("svcutil", "4.0.30319.33440")]
+[XmlType(AnonymousType = true, Namespace = "http://ienc.openecdis.org/")]
+public enum wlcHeaderUnitsHunits {
+
+    km,
+}
+
+[Serializable]
+[GeneratedCode("svcutil", "4.0.30319.33440")]
+[XmlType(AnonymousType = true, Namespace = "http://ienc.openecdis.org/")]
+public enum wlcHeaderUnitsWlunits {
+
+    m,
+}
+
+[Serializable]
+[GeneratedCode("svcutil", "4.0.30319.33440")]
+[XmlType(AnonymousType = true, Namespace = "http://ienc.openecdis.org/")]
+public enum wlcHeaderUnitsVelunits {
+
+    [XmlEnum("m/s")]
+    ms,
+}

@@ -56,33 +56,28 @@ public partial class wlm_info_type {
     }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="wlmInfo", WrapperNamespace="http://via-donau.org/wlm-service/", IsWrapped=true)]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.33440")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://via-donau.org/wlm-service/")]
+public enum wlm_status_code_type {
+    
+    OK,
+    
+    NO_DATA,
+}
+
 public partial class wlmInfoRequest {
-    
-    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://via-donau.org/wlm-service/", Order=0)]
-    public System.DateTime request_time;
-    
-    public wlmInfoRequest() {
-    }
     
     public wlmInfoRequest(System.DateTime request_time) {
         this.request_time = request_time;
     }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="wlmInfoResponse", WrapperNamespace="http://via-donau.org/wlm-service/", IsWrapped=true)]
 public partial class wlmInfoResponse {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://via-donau.org/wlm-service/", Order=0)]
     [System.Xml.Serialization.XmlElementAttribute("wlm_info_list")]
     public wlm_info_type[] wlm_info_list;
-    
-    public wlmInfoResponse() {
-    }
     
     public wlmInfoResponse(wlm_info_type[] wlm_info_list) {
         this.wlm_info_list = wlm_info_list;

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 public partial class wlmInfoRequest {
 
     [MessageBodyMember(Namespace = "http://via-donau.org/wlm-service/", Order = 0)]
-    public wlmInfoRequestWtw_desription wtw_desription;
+    public wlm_info_type wtw_desription;
 
     [MessageBodyMember(Namespace = "http://via-donau.org/wlm-service/", Order = 1)]
     public DateTime request_time;
@@ -18,7 +18,7 @@ public partial class wlmInfoRequest {
     public wlmInfoRequest() {
     }
 
-    public wlmInfoRequest(wlmInfoRequestWtw_desription wtw_desription, DateTime request_time) {
+    public wlmInfoRequest(wlm_info_type wtw_desription, DateTime request_time) {
         this.wtw_desription = wtw_desription;
         this.request_time = request_time;
     }
@@ -33,12 +33,12 @@ public partial class wlmInfoResponse {
     public wlm_status_code_type wlm_status_code;
 
     [MessageBodyMember(Namespace = "http://via-donau.org/wlm-service/", Order = 1)]
-    public GetwlmInfoResponseWlm_file_list[] wlm_file_list;
+    public wlm_info_type[] wlm_file_list;
 
     public wlmInfoResponse() {
     }
 
-    public wlmInfoResponse(wlm_status_code_type wlm_status_code, GetwlmInfoResponseWlm_file_list[] wlm_file_list) {
+    public wlmInfoResponse(wlm_status_code_type wlm_status_code, wlm_info_type[] wlm_file_list) {
         this.wlm_status_code = wlm_status_code;
         this.wlm_file_list = wlm_file_list;
     }

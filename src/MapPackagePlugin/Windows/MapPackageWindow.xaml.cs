@@ -13,7 +13,6 @@ using GisCore;
 using GisCore.Collections;
 using GisCore.PluginInterfaces;
 using GisCore.WPF;
-using MapPackagePlugin.Interfaces;
 using MapPackagePlugin.Model;
 using NLog;
 
@@ -24,6 +23,8 @@ using GisCore.Utils;
 
 namespace MapPackagePlugin.Windows
 {
+    using MapPackageFile = Model.MapPackageFile;
+
     [Export]
     public partial class MapPackageWindow: INotifyPropertyChanged
     {
@@ -37,7 +38,7 @@ namespace MapPackagePlugin.Windows
         private DispatchingObservableCollection<MapPackageFile> _handledFiles;
         public DispatchingObservableCollection<MapPackageFile> HandledFiles
         {
-          private get { return _handledFiles; }
+          get { return _handledFiles; }
           set
           { 
             _handledFiles = value;
