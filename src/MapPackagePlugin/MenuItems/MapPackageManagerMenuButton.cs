@@ -1,7 +1,9 @@
 using System;
+using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using GisCore;
+using MapPackagePlugin.Windows;
 using Telerik.Windows.Controls;
 
 namespace MapPackagePlugin.MenuItems
@@ -11,6 +13,9 @@ namespace MapPackagePlugin.MenuItems
 	/// </summary>
 	public class MapPackageManagerMenuButton : MenuControl
 	{
+		[Import]
+		private ExportFactory<MapPackageWindow> _mapPackageWindowFactory;
+
 		protected override MenuControlRegistration GetRegistration()
 		{
 			return new MenuControlRegistration
@@ -29,6 +34,7 @@ namespace MapPackagePlugin.MenuItems
 									   LargeImage = new BitmapImage(new Uri("/MapPackagePlugin;component/Images/worldMap.png", UriKind.Relative)),
 									   Size = Telerik.Windows.Controls.RibbonView.ButtonSize.Large
 								   };
+			uiMenuButton.Click += (sender, e) => _mapPackageWindowFactory.CreateExport().Value.Show();
 
 			return uiMenuButton;
 		}

@@ -1,7 +1,9 @@
 using System;
+using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using GisCore;
+using MapPackagePlugin.Windows;
 using Telerik.Windows.Controls;
 
 namespace MapPackagePlugin.MenuItems.Bathymetry
@@ -12,6 +14,9 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 	/// </summary>
 	class ManualCorrectionButton : MenuControl
 	{
+		[Import]
+		private ExportFactory<ManualCorrectionWindow> _manualCorrectionWindowFactory;
+
 		protected override MenuControlRegistration GetRegistration()
 		{
 			return new MenuControlRegistration
@@ -24,13 +29,16 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 		protected override FrameworkElement GetRegistrationControl()
 		{
-			return new RadRibbonButton
+			var button = new RadRibbonButton
 						{
 							Size = Telerik.Windows.Controls.RibbonView.ButtonSize.Large,
 							Text = "Nastavit korekci",
 							LargeImage = new BitmapImage(new Uri("/MapPackagePlugin;component/Images/water_level.png", UriKind.Relative)),
 							ToolTip = "Nastavení korekce manuálně"
 						};
+			button.Click += (sender, e) => _manualCorrectionWindowFactory.CreateExport().Value.Show();
+
+			return button;
 		}
 	}
 }
