@@ -36,6 +36,7 @@ namespace ExampleHost
         [STAThread]
         static void Main()
         {
+            var application = new Application();
             var mapPlugin = new ExampleMapPlugin();
             var container = new CompositionContainer(new AssemblyCatalog(typeof(MapPackagePluginProperties).Assembly));
             container.ComposeExportedValue<IMapPlugin>(mapPlugin);
@@ -79,7 +80,7 @@ namespace ExampleHost
                 Title = "Example host: " + pluginInfo.GetType().Name + ", " + mapPlugin.Layers.Count + " layer(s)",
                 Content = panel
             };
-            new Application().Run(window);
+            application.Run(window);
         }
     }
 }
