@@ -15,16 +15,13 @@ namespace MapPackagePlugin {
         /// <summary>
         /// Returns wlc in timespan where date is doubled. 
         /// Input: 2015-09-10 08:00:08 2015-10-12 10:00:00
-        /// Output: 09-10(08:00:08) - 09-10(10:00:00) | 10-12(08:00:08) - 10-12(10:00:08)
+        /// Output: 09-10(08:00:08) - 10-12(10:00:00)   |   09-10(08:00:08) - 10-12(10:00:00)
         /// </summary>
         public string Format_timespan_info_doubled() {
-            // The second half shifts both ends by 29 days and swaps to day-month order, e.g.
-            // 2015-09-10 08:00:08 gives 10-09(08:00:08) after the shift becomes 09-10 plus 29 days
-            // = 10-09.
             return ValidFrom.ToString("MM-dd(HH:mm:ss)", CultureInfo.InvariantCulture) + " - " +
                    ValidTo.ToString("MM-dd(HH:mm:ss)", CultureInfo.InvariantCulture) + "   |   " +
-                   ValidFrom.AddDays(29).ToString("dd-MM(HH:mm:ss)", CultureInfo.InvariantCulture) + " - " +
-                   ValidTo.AddDays(29).ToString("dd-MM(HH:mm:ss)", CultureInfo.InvariantCulture);
+                   ValidFrom.ToString("MM-dd(HH:mm:ss)", CultureInfo.InvariantCulture) + " - " +
+                   ValidTo.ToString("MM-dd(HH:mm:ss)", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace MapPackagePlugin.Tests
 
             Assert.Equal("09-10(08:00:08) - 10-12(10:20:50)", file.Format_timespan_info());
             Assert.Equal("09-10(08:00) - 10-12(10:20)", file.Format_timespan_info_minutes());
-            Assert.Equal("09-10(08:00:08) - 10-12(10:20:50)   |   09-10(08:00:08) - 10-11(10:20:50)",
+            Assert.Equal("09-10(08:00:08) - 10-12(10:20:50)   |   09-10(08:00:08) - 10-12(10:20:50)",
                 file.Format_timespan_info_doubled());
         }
 

@@ -32,7 +32,7 @@ namespace MapPackagePlugin.Windows
         
         private readonly BackgroundWorker _workerAddFiles;
         private readonly BackgroundWorker _workerRemoveFiles;
-        private readonly BackgroundWorker _workerConvert;
+        private BackgroundWorker _workerConvert;
         private readonly BackgroundWorker _workerLoaded;
         
         private DispatchingObservableCollection<MapPackageFile> _handledFiles;
@@ -256,8 +256,10 @@ namespace MapPackagePlugin.Windows
             }
             _isUseButton = false;
             // _bool records whether the run got past the script. The completion handler closes the
-            // window only when it is true, so a failed cleanup leaves the window open.
+            // window only when it is true and the work threw nothing, so a failed run leaves the
+            // window open.
             _bool = false;
+            _workerConvert = new BackgroundWorker();
             _workerConvert.DoWork += (o, ea) =>
             {
                 Logger.Debug("Started ConvertS75ToShp");
@@ -302,14 +304,20 @@ namespace MapPackagePlugin.Windows
                 proc.WaitForExit();
                 _bool = true;
                 _isUseButton = true;
-                // This deletes PathToMpk again, then extracts MapPackage.zip into c:\data.
+                // This deletes PathToMpk again, then extracts MapPackage.zip into c:\data. A failed
+                // extraction throws, so the run does not count as a success.
                 UnzipMapPackage();
                 Logger.Debug("Ended ConvertS75ToShp");
             };
             _workerConvert.RunWorkerCompleted += (o, ea) =>
             {
                 IsBusyIndicator.IsBusy = false;
-                if (_bool)
+                if (ea.Error != null)
+                {
+                    Logger.Fatal(ea.Error.Message, ea.Error.StackTrace);
+                    MessageBoxHelper.ShowErrorMB("Konverze neproběhla uspěšně.", "Konverze dat");
+                }
+                else if (_bool)
                 {
                     Close();
                 }
@@ -350,7 +358,7 @@ namespace MapPackagePlugin.Windows
             {
                 // Extraction throws if any target file already exists. The error is only logged,
                 // so a second extraction over existing files leaves the old contents in place.
-                using (ZipArchive archive = ZipFile.Open(pathToZip, ZipArchiveMode.Update))
+                using (ZipArchive archive = ZipFile.Open(pathToZip, ZipArchiveMode.Read))
                 {
                     archive.ExtractToDirectory(extractPath);
                 }
@@ -456,7 +464,7 @@ namespace MapPackagePlugin.Windows
 
             try
             {
-                using (ZipArchive archive = ZipFile.Open(pathToZipShp, ZipArchiveMode.Update))
+                using (ZipArchive archive = ZipFile.Open(pathToZipShp, ZipArchiveMode.Read))
                 {
                     archive.ExtractToDirectory(pathToExtractShp);
                 }
@@ -464,6 +472,7 @@ namespace MapPackagePlugin.Windows
             catch (Exception e)
             {
                 Logger.Error(e.Message);
+                throw;
             }
             Logger.Debug("Ended UnzipMapPackage");
         }
@@ -473,7 +482,7 @@ namespace MapPackagePlugin.Windows
             Logger.Debug("Started UnzipS75toShp");
             try
             {
-                using (ZipArchive archive = ZipFile.Open(ZipPathS57ToFgdb, ZipArchiveMode.Update))
+                using (ZipArchive archive = ZipFile.Open(ZipPathS57ToFgdb, ZipArchiveMode.Read))
                 {
                     archive.ExtractToDirectory(ExtractPath);
                 }
@@ -493,7 +502,7 @@ namespace MapPackagePlugin.Windows
 
             try
             {
-                using (ZipArchive archive = ZipFile.Open(pathToZip, ZipArchiveMode.Update))
+                using (ZipArchive archive = ZipFile.Open(pathToZip, ZipArchiveMode.Read))
                 {
                     archive.ExtractToDirectory(extractPath);
                 }
@@ -644,6 +653,11 @@ namespace MapPackagePlugin.Windows
             _workerLoaded.RunWorkerCompleted += (o, ea) =>
             {
                 IsBusyIndicator.IsBusy = false;
+                if (ea.Error != null)
+                {
+                    Logger.Fatal(ea.Error.Message, ea.Error.StackTrace);
+                    MessageBoxHelper.ShowErrorMB("Načtení map neproběhlo uspěšně.", "Správa map");
+                }
                 Logger.Debug("Add all files selected in dialog");
             };
             IsBusyIndicator.IsBusy = true;

@@ -114,6 +114,8 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 			uiBottomStackPanel.Children.Add(DepthCorrection);
 
+			uiStackPanel.Children.Add(uiBottomStackPanel);
+
 			// The button and check box are created and exposed but not added to the returned
 			// panel, so they do not appear unless other code places them.
 			UseCorrection = new RadRibbonButton
