@@ -247,7 +247,7 @@ namespace MapPackagePlugin.Windows
         /// selection and the template gdb, run the batch script, and unpack the map package. The
         /// local server is shut down first so its files are released before they are deleted.
         /// </summary>
-        public void ConvertS75ToShp()
+        public void ConvertS57ToShp()
         {
             if (ESRI.ArcGIS.Client.Local.LocalServer.IsRunning)
             {
@@ -262,7 +262,7 @@ namespace MapPackagePlugin.Windows
             _workerConvert = new BackgroundWorker();
             _workerConvert.DoWork += (o, ea) =>
             {
-                Logger.Debug("Started ConvertS75ToShp");
+                Logger.Debug("Started ConvertS57ToShp");
                 try
                 {
                     RemoveOldFiles();
@@ -283,7 +283,7 @@ namespace MapPackagePlugin.Windows
 
                 if (!Directory.Exists(@"s57toshp\s57toshp\shp_template\"))
                 {
-                    UnzipS75toShp();
+                    UnzipS57ToShp();
                 }
 
                 CopySelectedFilesS57();
@@ -307,7 +307,7 @@ namespace MapPackagePlugin.Windows
                 // This deletes PathToMpk again, then extracts MapPackage.zip into c:\data. A failed
                 // extraction throws, so the run does not count as a success.
                 UnzipMapPackage();
-                Logger.Debug("Ended ConvertS75ToShp");
+                Logger.Debug("Ended ConvertS57ToShp");
             };
             _workerConvert.RunWorkerCompleted += (o, ea) =>
             {
@@ -373,7 +373,7 @@ namespace MapPackagePlugin.Windows
         /// <summary>
         /// Empties the converter's input data folder and the three ienc_* output folders, but keeps
         /// the folders themselves. The gdb folder is removed completely, which lets CopyTemplateGdb
-        /// recreate it. Any delete failure throws up to ConvertS75ToShp.
+        /// recreate it. Any delete failure throws up to ConvertS57ToShp.
         /// </summary>
         private void RemoveOldFiles()
         {
@@ -477,9 +477,9 @@ namespace MapPackagePlugin.Windows
             Logger.Debug("Ended UnzipMapPackage");
         }
 
-        private void UnzipS75toShp()
+        private void UnzipS57ToShp()
         {
-            Logger.Debug("Started UnzipS75toShp");
+            Logger.Debug("Started UnzipS57ToShp");
             try
             {
                 using (ZipArchive archive = ZipFile.Open(ZipPathS57ToFgdb, ZipArchiveMode.Read))
@@ -491,7 +491,7 @@ namespace MapPackagePlugin.Windows
             {
                 Logger.Error(e.Message);
             }
-            Logger.Debug("Ended UnzipS75toShp");
+            Logger.Debug("Ended UnzipS57ToShp");
         }
 
         private void UnzipDefaultS57()
@@ -572,7 +572,7 @@ namespace MapPackagePlugin.Windows
                 return _applyChangesCmd ??
                        (_applyChangesCmd = new RelayCommand(
                            param => {
-                               if (MessageBoxHelper.ShowQuestionMB("Provedení změn může trvat několik minut.\nOpravdu provést změny?","Konverze map")) ConvertS75ToShp();
+                               if (MessageBoxHelper.ShowQuestionMB("Provedení změn může trvat několik minut.\nOpravdu provést změny?","Konverze map")) ConvertS57ToShp();
                            },
                            param => !_mapWindow.IsBusy));
             }
