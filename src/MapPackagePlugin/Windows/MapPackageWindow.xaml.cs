@@ -54,7 +54,7 @@ namespace MapPackagePlugin.Windows
         
         private fmwindows.OpenFileDialog _openFileDialog;
 
-        private bool _bool;
+        private bool _isConverted;
 
         private bool _isUseButton;
 
@@ -255,10 +255,10 @@ namespace MapPackagePlugin.Windows
                 Logger.Debug("Shutdown localServer");
             }
             _isUseButton = false;
-            // _bool records whether the run got past the script. The completion handler closes the
-            // window only when it is true and the work threw nothing, so a failed run leaves the
-            // window open.
-            _bool = false;
+            // _isConverted records whether the run got past the script. The completion handler
+            // closes the window only when it is true and the work threw nothing, so a failed run
+            // leaves the window open.
+            _isConverted = false;
             _workerConvert = new BackgroundWorker();
             _workerConvert.DoWork += (o, ea) =>
             {
@@ -271,8 +271,8 @@ namespace MapPackagePlugin.Windows
                 {
                     Logger.Fatal(e.Message,e.StackTrace);
                     MessageBoxHelper.ShowErrorMB("Konverze neproběhla uspěšně.", "Konverze dat");
-                    // Returning here ends the work without running the conversion. _bool stays
-                    // false.
+                    // Returning here ends the work without running the conversion. _isConverted
+                    // stays false.
                     return;
                 }
 
@@ -302,7 +302,7 @@ namespace MapPackagePlugin.Windows
                 var proc = Process.Start(info);
                 // The worker blocks until the batch script exits. Its exit code is not checked.
                 proc.WaitForExit();
-                _bool = true;
+                _isConverted = true;
                 _isUseButton = true;
                 // This deletes PathToMpk again, then extracts MapPackage.zip into c:\data. A failed
                 // extraction throws, so the run does not count as a success.
@@ -317,7 +317,7 @@ namespace MapPackagePlugin.Windows
                     Logger.Fatal(ea.Error.Message, ea.Error.StackTrace);
                     MessageBoxHelper.ShowErrorMB("Konverze neproběhla uspěšně.", "Konverze dat");
                 }
-                else if (_bool)
+                else if (_isConverted)
                 {
                     Close();
                 }
