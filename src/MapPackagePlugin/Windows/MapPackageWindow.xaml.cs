@@ -105,13 +105,13 @@ namespace MapPackagePlugin.Windows
         /// The worker only queues the real work onto the UI thread, because it touches the grid's
         /// SelectedItems. So the busy indicator can clear before the deletion has run.
         /// </summary>
-        private void RemoveFilesNotFound()
+        private void RemoveSelectedFiles()
         {
             // The handler is attached on every call and never detached. Each new run of this
             // worker fires every handler attached so far.
             _workerRemoveFiles.DoWork += (o, ea) => Dispatcher.BeginInvoke(new Action(() =>
             {
-                Logger.Debug("Started RemoveFilesNotFound");
+                Logger.Debug("Started RemoveSelectedFiles");
                 // The selection is copied into a list before the loop. Removing items from
                 // HandledFiles changes the grid's selection, and enumerating SelectedItems
                 // directly while removing would throw.
@@ -125,7 +125,7 @@ namespace MapPackagePlugin.Windows
                     HandledFiles.Remove(selectedItem);
                 }
 
-                Logger.Debug("Ended RemoveFilesNotFound");
+                Logger.Debug("Ended RemoveSelectedFiles");
             }));
 
             _workerRemoveFiles.RunWorkerCompleted += (o, ea) =>
@@ -590,7 +590,7 @@ namespace MapPackagePlugin.Windows
         {
             get
             {
-                return _removeFilesCmd ?? (_removeFilesCmd = new RelayCommand(param => RemoveFilesNotFound(),
+                return _removeFilesCmd ?? (_removeFilesCmd = new RelayCommand(param => RemoveSelectedFiles(),
                            param => (MapPackagesDataGrid.SelectedItems is object)));
             }
         }
