@@ -65,7 +65,7 @@ namespace MapPackagePlugin.Windows
         }
 
         [Import]
-        private IMapPlugin _mapWindow;
+        private IMapPlugin _mapPlugin;
 
         private string PathToBats57ToShp = "s57toshp\\s57toshp\\s57toshp.bat";
         private string SourceS57 = "s57toshp\\s57toshp\\data\\S_57\\*.000";
@@ -574,7 +574,7 @@ namespace MapPackagePlugin.Windows
                            param => {
                                if (MessageBoxHelper.ShowQuestionMB("Provedení změn může trvat několik minut.\nOpravdu provést změny?","Konverze map")) ConvertS57ToShp();
                            },
-                           param => !_mapWindow.IsBusy));
+                           param => !_mapPlugin.IsBusy));
             }
         }
 
