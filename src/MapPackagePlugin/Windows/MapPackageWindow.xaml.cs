@@ -333,13 +333,13 @@ namespace MapPackagePlugin.Windows
             {
                 UnzipIndexationShpFile();
             }
-            var pathToBat = "s57toshp\\IndexationShpFile\\IndexationShpFile.exe";
+            var pathToExe = "s57toshp\\IndexationShpFile\\IndexationShpFile.exe";
             var pathToFolderShp = @"c:\data";
 
             var info = new ProcessStartInfo
             {
                 WindowStyle = ProcessWindowStyle.Hidden,
-                FileName = pathToBat,
+                FileName = pathToExe,
                 Arguments = pathToFolderShp
             };
 
