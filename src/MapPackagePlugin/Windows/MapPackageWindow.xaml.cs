@@ -158,7 +158,7 @@ namespace MapPackagePlugin.Windows
                     // bare name of files[i].
                     string[] safefiles = _openFileDialog.SafeFileNames;
 
-                    for (int i = 0; i < files.Count(); i++)
+                    for (int i = 0; i < files.Length; i++)
                     {
                         // The copy overwrites an existing file of the same name. The duplicate
                         // check below then keeps a single row for that name, whose IsAdd stays as
@@ -591,7 +591,7 @@ namespace MapPackagePlugin.Windows
             get
             {
                 return _removeFilesCmd ?? (_removeFilesCmd = new RelayCommand(param => RemoveSelectedFiles(),
-                           param => (MapPackagesDataGrid.SelectedItems is object)));
+                           param => MapPackagesDataGrid.SelectedItems != null));
             }
         }
 
