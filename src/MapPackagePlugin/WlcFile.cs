@@ -103,14 +103,14 @@ namespace MapPackagePlugin {
         /// Keeps the first file per formatted period and preserves input order; duplicates
         /// differing only in Path are dropped.
         /// </summary>
-        public static IEnumerable<WlcFile> GetDistinctWlcFiles(IEnumerable<WlcFile> List) {
-            List<WlcFile> DistinctList = new List<WlcFile>();
-            foreach (WlcFile element in List) {
-                if (!DistinctList.Exists(x => x.Format_timespan_info() == element.Format_timespan_info())) {
-                    DistinctList.Add(element);
+        public static IEnumerable<WlcFile> GetDistinctWlcFiles(IEnumerable<WlcFile> wlcFiles) {
+            List<WlcFile> distinctList = new List<WlcFile>();
+            foreach (WlcFile element in wlcFiles) {
+                if (!distinctList.Exists(x => x.Format_timespan_info() == element.Format_timespan_info())) {
+                    distinctList.Add(element);
                 }
             }
-            return DistinctList;
+            return distinctList;
         }
 
         public static IEnumerable<WlcFile> GetDistinctWlcFilesInVisibleRange(IEnumerable<WlcFile> wlcFiles, DateTime validFrom, DateTime validTo) {
