@@ -49,7 +49,7 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 			uiTopStackPanel.Children.Add(diveLabel);
 
-			RadNumericUpDown uiDiveTextBox = new RadNumericUpDown()
+			Dive = new RadNumericUpDown()
 			{
 				Minimum = 0,
 				ToolTip = "Ponor lodi v metrech",
@@ -57,8 +57,6 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 				Margin = new Thickness(5)
 			};
-
-			Dive = uiDiveTextBox;
 
 			uiTopStackPanel.Children.Add(Dive);
 
@@ -75,7 +73,7 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 			uiCenterStackPanel.Children.Add(marginLabel);
 
-			RadNumericUpDown uiMarginTextBox = new RadNumericUpDown()
+			Margin = new RadNumericUpDown()
 			{
 				Minimum = 0,
 				ToolTip = "Marže lodi v metrech",
@@ -83,8 +81,6 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 				Margin = new Thickness(5)
 			};
-
-			Margin = uiMarginTextBox;
 
 			uiCenterStackPanel.Children.Add(Margin);
 
@@ -103,14 +99,12 @@ namespace MapPackagePlugin.MenuItems.Bathymetry
 
 			// No Minimum is set, so the correction may be negative, as when the water level is
 			// below the reference.
-			RadNumericUpDown uiDepthCorrectionTextBox = new RadNumericUpDown()
+			DepthCorrection = new RadNumericUpDown()
 				{
 					ToolTip = "Hodnota korekce vodní hladiny",
 					SmallChange = 0.01,
 					Margin = new Thickness(5)
 				};
-
-			DepthCorrection = uiDepthCorrectionTextBox;
 
 			uiBottomStackPanel.Children.Add(DepthCorrection);
 
