@@ -67,7 +67,7 @@ namespace MapPackagePlugin.Windows
         [Import]
         private IMapPlugin _mapPlugin;
 
-        private string PathToBats57ToShp = "s57toshp\\s57toshp\\s57toshp.bat";
+        private string PathToBatS57ToShp = "s57toshp\\s57toshp\\s57toshp.bat";
         private string SourceS57 = "s57toshp\\s57toshp\\data\\S_57\\*.000";
         private string DestinationShp = @"c:\data";
         
