@@ -92,7 +92,6 @@ namespace MapPackagePlugin.Windows
 
             _workerAddFiles = new BackgroundWorker();
             _workerRemoveFiles = new BackgroundWorker();
-            _workerConvert = new BackgroundWorker();
             _workerLoaded = new BackgroundWorker();
             
             Loaded += MapPackageWindow_Loaded;
